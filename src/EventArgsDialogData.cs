@@ -3,6 +3,20 @@ using System;
 namespace SpatialDimWpfDlg
 {
     /// <summary>
+    /// Marks a field that native host handlers read; the number gives the field's order.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field)]
+    public class VisibleToNativeHandlersAttribute : Attribute
+    {
+        public VisibleToNativeHandlersAttribute(int order)
+        {
+            Order = order;
+        }
+
+        public int Order { get; private set; }
+    }
+
+    /// <summary>
     /// Event argument types whose fields carry the attribute to be seen by native host handlers;
     /// the attribute numbers give each field's order.
     /// </summary>

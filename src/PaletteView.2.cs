@@ -1,14 +1,12 @@
 using System;
 using System.ComponentModel;
 
-
 using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Resources;
 using System.Windows.Controls;
 
 using AllplanWpfControls;
-using NemAll.ObjectPropDB;
 
 using WpfGuiHelpers;
 
@@ -92,7 +90,7 @@ namespace SpatialDimWpfDlg
             set { SetValue(EnableApplyProperty, value);
  
                 if (ApplyButton) {
-                    m_Dialogbar[AllplanStandardDialogBar.SDBButtonType.Apply].IsEnabled = value;
+                    m_Dialogbar[AllplanStandardDialogBar.SDBButtonType.SDB_APPLY_BUTTON].IsEnabled = value;
 				}
             }
         }
@@ -115,6 +113,8 @@ namespace SpatialDimWpfDlg
         #endregion
 
         #region INotifyPropertyChanged members
+
+        private PropertyChangedEventHandler d;
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
         {
@@ -214,7 +214,7 @@ namespace SpatialDimWpfDlg
             EventArgsDialogData arg = new EventArgsDialogData();
             arg.Type = nType;
             arg.DialogData = m_DialogData;
-            c(this, arg);
+            EventWithDialogData(this, arg);
         }
         #endregion
 

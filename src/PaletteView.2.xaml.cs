@@ -1,6 +1,4 @@
-using NemAll_WPFDialogsInterop;
 
-using Allplan.Library.SpatialDim.Data;
 
 using System;
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using System.Windows.Media;
 using System.Xaml;
 
 using AllplanWpfControls;
-using AllplanStd;
 
 namespace SpatialDimWpfDlg
 {
@@ -21,21 +18,6 @@ namespace SpatialDimWpfDlg
     public partial class PaletteView : WpfGuiHelpers.AllplanPaletteContentBase, INotifyPropertyChanged
     {
 	    public event EventHandler<SimpleIntArgs> ApplyValue;
-
-        private bool bHandleEvents;
-        private bool bChanged;
-
-        private SpatialDimDialogDataManaged m_DialogData;
-
-        public int DialogType { get; set; }
-        public int DimType { get; set; }
-        public bool ApplyButton { get; set; }
-
-        List<SymbolDataManaged>    m_Symbols = null;
-        List<UnitDataManaged>      m_UnitTypes = null;
-        List<TypeDataManaged>      m_ExtLineTypes = null;
-        List<TypeDataManaged>      m_DimLineTypes = null;
-        List<TypeDataManaged>      m_RepDimTypes = null;
 
         /// <summary>
         /// Initializing the dialog with data queried from C++ object
@@ -194,10 +176,9 @@ namespace SpatialDimWpfDlg
                 // in m_DialogData.
                 if ((m_DialogData.m_RepDimTypes[i].m_nType & m_DialogData.m_DimData.m_nType) != 0x00)
                 {
-                    // m_RepDimTypes starts out null, so this Add relies on the list having been
-                    // created before InitDialog runs. The lists are only ever added to, so calling
-                    // InitDialog a second time on the same palette would add the matching entries
-                    // again.
+                    // m_RepDimTypes is created empty in the constructor. The lists are only ever
+                    // added to, so calling InitDialog a second time on the same palette would add
+                    // the matching entries again.
                     m_RepDimTypes.Add(new TypeDataManaged(m_DialogData.m_RepDimTypes[i]));
                 }
             }

@@ -3,11 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using AllplanWpfControls;
-using AllplanStandardDialogBarResource;
-
-using NemoWpfInterop;
-using NemAll_WPFStyles;
-using PalStyles;
 
 namespace SpatialDimWpfDlg
 {
@@ -201,10 +196,10 @@ namespace SpatialDimWpfDlg
 
 			// In NEW mode only the spatial and spatial chain kinds allow a rotation; distance and
 			// both flips stay disabled for every kind.
-			if (DialogType == (int)InterfaceModes.NEW)
+			if (DialogType == (int)eDlgType.dlgCREATE)
 			{
-				if (DimType == (int)SpatialDimensioning.SpatialDimensioning ||
-					DimType == (int)SpatialDimensioning.SpatialChainDimensioning)
+				if (DimType == (int)eDimType.typeLIN ||
+					DimType == (int)eDimType.typeSLP)
 				{
 					m_EditRotation.IsEnabled = true;
 				}
@@ -229,7 +224,7 @@ namespace SpatialDimWpfDlg
 			// The Apply button is disabled until the first change turns it on again.
 			if (ApplyButton)
 			{
-				m_Dialogbar[AllplanStandardDialogBar.SDBButtonType.DB_BUTTON_APPLY].IsEnabled = false ;				
+				m_Dialogbar[AllplanStandardDialogBar.SDBButtonType.SDB_APPLY_BUTTON].IsEnabled = false ;				
 			}
 
 			// Must come last: until here every handler returns at once on the bHandleEvents check.
@@ -366,24 +361,24 @@ namespace SpatialDimWpfDlg
 			e.Handled       = true ;
 			RemoveLostFocusEvents() ;
 
-			// Data and dimension kind are sent only when something changed; OkCancel is raised
-			// either way.
+			// Data and dimension kind are sent only when something changed; DialogFinishedEvent is
+			// raised either way.
 			if (bChanged)
 			{
-				if (UpdateValue != null)
+				if (EventWithDialogData != null)
 				{
-					Interface.EventArgsDialogData EventData = new Interface.EventArgsDialogData() ;
+					EventArgsDialogData EventData = new EventArgsDialogData() ;
 					EventData.DialogData = m_DialogData ;
-					UpdateValue(this, EventData) ;
+					EventWithDialogData(this, EventData) ;
 				}
 
 				// The dimension kind goes out after the dialog data, so the host already holds the
 				// new data when it gets the kind.
-				if (UseDimType != null)
+				if (ApplyChangesEvent != null)
 				{
-					Allplan.CSharp.Utils.Events.SimpleIntArgs EventData = new Allplan.CSharp.Utils.Events.SimpleIntArgs() ;
+					SimpleIntArgs EventData = new SimpleIntArgs() ;
 					EventData.Value = DimType ;
-					UseDimType(this, EventData) ;
+					ApplyChangesEvent(this, EventData) ;
 				}
 			}
 
@@ -392,11 +387,11 @@ namespace SpatialDimWpfDlg
 			// bConfirmed is true only here; Cancel sets it false and sends no dialog data.
 			bConfirmed = true ;
 
-			if (OkCancel != null)
+			if (DialogFinishedEvent != null)
 			{
-				Allplan.CSharp.Utils.Events.SimpleBoolArgs EventData = new Allplan.CSharp.Utils.Events.SimpleBoolArgs() ;
+				SimpleBoolArgs EventData = new SimpleBoolArgs() ;
 				EventData.Value = bConfirmed ;
-				OkCancel(this, EventData) ;
+				DialogFinishedEvent(this, EventData) ;
 			}
 		}
 
@@ -410,15 +405,15 @@ namespace SpatialDimWpfDlg
 			e.Handled       = true ;
 			
 			bConfirmed = false ;
-			// Lost-focus handlers are removed before OkCancel, so a focus change during closing
-			// does not apply a value.
+			// Lost-focus handlers are removed before DialogFinishedEvent, so a focus change during
+			// closing does not apply a value.
 			RemoveLostFocusEvents() ;
 
-			if (OkCancel != null)
+			if (DialogFinishedEvent != null)
 			{
-				Allplan.CSharp.Utils.Events.SimpleBoolArgs EventData = new Allplan.CSharp.Utils.Events.SimpleBoolArgs() ;
+				SimpleBoolArgs EventData = new SimpleBoolArgs() ;
 				EventData.Value = bConfirmed ;
-				OkCancel(this, EventData) ;
+				DialogFinishedEvent(this, EventData) ;
 			}
 		}
 
@@ -433,25 +428,25 @@ namespace SpatialDimWpfDlg
 			// bChanged is cleared and the Apply button is disabled until the next edit.
 			if (bChanged)
 			{				
-				if (UpdateValue != null)
+				if (EventWithDialogData != null)
 				{
-					Interface.EventArgsDialogData EventData = new Interface.EventArgsDialogData() ;
+					EventArgsDialogData EventData = new EventArgsDialogData() ;
 					EventData.DialogData = m_DialogData ;
-					UpdateValue(this, EventData) ;
+					EventWithDialogData(this, EventData) ;
 				}
 
-				if (UseDimType != null)
+				if (ApplyChangesEvent != null)
 				{
-					Allplan.CSharp.Utils.Events.SimpleIntArgs EventData = new Allplan.CSharp.Utils.Events.SimpleIntArgs() ;
+					SimpleIntArgs EventData = new SimpleIntArgs() ;
 					EventData.Value = EventData.Value = DimType ;
-					UseDimType(this, EventData) ;
+					ApplyChangesEvent(this, EventData) ;
 				}
 
 				bChanged = false ;
 
 				if (ApplyButton)
 				{
-					m_Dialogbar[AllplanStandardDialogBar.SDBButtonType.DB_BUTTON_APPLY].IsEnabled = false ;
+					m_Dialogbar[AllplanStandardDialogBar.SDBButtonType.SDB_APPLY_BUTTON].IsEnabled = false ;
 				}				
 			}
 		}
@@ -513,12 +508,12 @@ namespace SpatialDimWpfDlg
 
 				// m_nFunction is set only around the UpdateDialogData call and then reset to NONE,
 				// so later updates are not read as another load from the standard.
-				m_DialogData.m_nFunction = (int) Functions.FROM_STANDARD ;
+				m_DialogData.m_nFunction = (int) eDlgFunction.funcREAD_FAV ;
 				// Tag 2 is the group the standard-setting and adopt buttons pass to
 				// UpdateDialogData; the mask handlers use 1.
 				int Tag = 2 ;
 				UpdateDialogData(Tag) ;
-				m_DialogData.m_nFunction = (int) Functions.NONE ;
+				m_DialogData.m_nFunction = (int) eDlgFunction.funcUNDEF ;
 				// Loading from the standard is the only standard action that marks a change and
 				// applies it; writing to the standard and adopting attributes leave bChanged as it
 				// is.
@@ -538,10 +533,10 @@ namespace SpatialDimWpfDlg
 
 				e.Handled       = true ;
 
-				m_DialogData.m_nFunction = (int) Functions.TO_STANDARD ;
+				m_DialogData.m_nFunction = (int) eDlgFunction.funcWRITE_FAV ;
 				int Tag = 2 ;
 				UpdateDialogData(Tag) ;
-				m_DialogData.m_nFunction = (int) Functions.NONE ;
+				m_DialogData.m_nFunction = (int) eDlgFunction.funcUNDEF ;
 
 				bHandleEvents = true ;
 			}
@@ -555,10 +550,10 @@ namespace SpatialDimWpfDlg
 
 				e.Handled       = true ;
 
-				m_DialogData.m_nFunction = (int) Functions.ADOPT_ATTRIBUTES ;
+				m_DialogData.m_nFunction = (int) eDlgFunction.funcADOPT ;
 				int Tag = 2 ;
 				UpdateDialogData(Tag) ;
-				m_DialogData.m_nFunction = (int) Functions.NONE ;
+				m_DialogData.m_nFunction = (int) eDlgFunction.funcUNDEF ;
 
 				bHandleEvents = true ;
 			}

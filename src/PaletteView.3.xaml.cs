@@ -3,11 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
-using ControlInternationalization;
-using NemAll_DialogFramework;
-using NemAll_DialogFramework.MessageServer;
-using NemAll_WPFDialogsInterop;
-using NemAll_WPFStyles;
 using WpfGuiHelpers;
 
 namespace SpatialDimWpfDlg
@@ -174,13 +169,13 @@ namespace SpatialDimWpfDlg
             // Exactly one of the four round-off edits is made visible per unit group, and it is
             // refilled from m_dRoundOff each time, since the hidden ones are not kept in step when
             // the unit type changes.
-            if (m_DialogData.m_DimData.m_nUnitType == UnitType.LIN ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.LIN2 ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.LIN3 ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.LIN4 ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.LIN5 ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.LIN6 ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.LIN7)
+            if (m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitMM ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitCM ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitDM ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitM ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitMCM ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitZLIN ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitINCH)
             {
                 m_EditRoundOff.Visibility = Visibility.Collapsed;
                 m_EditRoundOffDeg.Visibility = Visibility.Collapsed;
@@ -188,7 +183,7 @@ namespace SpatialDimWpfDlg
                 m_EditRoundOffLin.Visibility = Visibility.Visible;
                 m_EditRoundOffLin.SetDoubleValue( m_DialogData.m_DimData.m_dRoundOff );
             }
-            if (m_DialogData.m_DimData.m_nUnitType == UnitType.DEG ) {
+            if (m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitDEG ) {
                 m_EditRoundOff.Visibility = Visibility.Collapsed;
                 m_EditRoundOffDeg.Visibility = Visibility.Visible;
                 m_EditRoundOffGon.Visibility = Visibility.Collapsed;
@@ -199,7 +194,7 @@ namespace SpatialDimWpfDlg
                 double roundOffDeg = m_DialogData.m_DimData.m_dRoundOff * 180 / System.Math.PI;
                 m_EditRoundOffDeg.SetDoubleValue( roundOffDeg );
             }
-            if (m_DialogData.m_DimData.m_nUnitType == UnitType.GON) {
+            if (m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitGON) {
                 m_EditRoundOff.Visibility = Visibility.Collapsed;
                 m_EditRoundOffDeg.Visibility = Visibility.Collapsed;
                 m_EditRoundOffGon.Visibility = Visibility.Visible;
@@ -211,9 +206,9 @@ namespace SpatialDimWpfDlg
             }
             // Fraction and PRIM units use the generic round-off edit and show m_dRoundOff
             // unconverted, the same as the linear units.
-            if (m_DialogData.m_DimData.m_nUnitType == UnitType.FRAC1 ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.FRAC14 ||
-                m_DialogData.m_DimData.m_nUnitType == UnitType.PRIM) {
+            if (m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitFRAC ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitPERC ||
+                m_DialogData.m_DimData.m_nUnitType == (int)eUnitType.unitRAD) {
                 m_EditRoundOff.Visibility = Visibility.Visible;
                 m_EditRoundOffDeg.Visibility = Visibility.Collapsed;
                 m_EditRoundOffGon.Visibility = Visibility.Collapsed;
@@ -440,7 +435,7 @@ namespace SpatialDimWpfDlg
                 // visibility.
                 switch (DimType) {
 
-                    case SpatialDim.eDIMENSION.linDim:
+                    case (int)eDimType.typeLIN:
 
                         m_ExpanderDimLineRep.Visibility = Visibility.Visible;
                         m_ExpanderExtLineRep.Visibility = Visibility.Visible;
@@ -448,7 +443,7 @@ namespace SpatialDimWpfDlg
                         m_ExpanderTextRep.Visibility = Visibility.Visible;
                         break;
 
-                    case SpatialDim.eDIMENSION.linFlexDim:
+                    case (int)eDimType.typeSLP:
 
                         m_ExpanderDimLineRep.Visibility = Visibility.Visible;
                         m_ExpanderExtLineRep.Visibility = Visibility.Visible;
@@ -458,7 +453,7 @@ namespace SpatialDimWpfDlg
 
                     // This type hides both the dimension-line and extension-line expanders; only
                     // symbol and text attributes can be edited.
-                    case SpatialDim.eDIMENSION.altDim:
+                    case (int)eDimType.typeELV:
 
                         m_ExpanderDimLineRep.Visibility = Visibility.Collapsed;
                         m_ExpanderExtLineRep.Visibility = Visibility.Collapsed;
@@ -466,7 +461,7 @@ namespace SpatialDimWpfDlg
                         m_ExpanderTextRep.Visibility = Visibility.Visible;
                         break;
 
-                    case SpatialDim.eDIMENSION.angDim:
+                    case (int)eDimType.typeANG:
 
                         m_ExpanderDimLineRep.Visibility = Visibility.Visible;
                         m_ExpanderExtLineRep.Visibility = Visibility.Visible;
@@ -476,7 +471,7 @@ namespace SpatialDimWpfDlg
 
                     // Radial, spot and spot-measure dimensions show the dimension line but not the
                     // extension line.
-                    case SpatialDim.eDIMENSION.radDim:
+                    case (int)eDimType.typeRAD:
 
                         m_ExpanderDimLineRep.Visibility = Visibility.Visible;
                         m_ExpanderExtLineRep.Visibility = Visibility.Collapsed;
@@ -484,7 +479,7 @@ namespace SpatialDimWpfDlg
                         m_ExpanderTextRep.Visibility = Visibility.Visible;
                       break;
 
-                   case SpatialDim.eDIMENSION.spotDim:
+                   case (int)eDimType.typePNT:
 
                         m_ExpanderDimLineRep.Visibility = Visibility.Visible;
                         m_ExpanderExtLineRep.Visibility = Visibility.Collapsed;
@@ -492,7 +487,7 @@ namespace SpatialDimWpfDlg
                         m_ExpanderTextRep.Visibility = Visibility.Visible;
                         break;
 
-                   case SpatialDim.eDIMENSION.spotMeasDim:
+                   case (int)eDimType.typeTXT:
 
                         m_ExpanderDimLineRep.Visibility = Visibility.Visible;
                         m_ExpanderExtLineRep.Visibility = Visibility.Collapsed;

@@ -1,4 +1,3 @@
-using ControlInternationalization;
 
 using System;
 using System.ComponentModel;
@@ -7,12 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using Allplan.Updatemanager.Wizard.Common;
-using NemAll.AllplanStd.Dlg;
-
 using AllplanWpfControls;
-
-using GeometryValue;
 
 namespace SpatialDimWpfDlg
 {

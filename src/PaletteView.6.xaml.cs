@@ -1,4 +1,3 @@
-using ObvoNia_DialogFramework;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -8,7 +7,7 @@ using WpfGuiHelpers;
 
 namespace SpatialDimWpfDlg
 {
-	public partial class PaletteView : DormerioPaletteContentBase, INotifyPropertyChanged
+	public partial class PaletteView : AllplanPaletteContentBase, INotifyPropertyChanged
     {
         // handle events
 

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 
 using SpatialDimWpfDlg;
 
-
 namespace SpatialDimWpfDlg
 {
     /// <summary>

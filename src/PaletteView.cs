@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 
-using NemAll.AllplanSettings;
-using Allplan.Utils;
 using System.ComponentModel;
 
 using WpfGuiHelpers;
@@ -78,7 +76,7 @@ namespace SpatialDimWpfDlg
             // Arrow dimensions reuse the text tab caption for the additional text label, replacing
             // the value set on the line above. The generic caption has to be assigned first so
             // that this override can win.
-            if (DimType == SpatialDim.DimType.ARROWDIM)
+            if (DimType == (int)eDimType.typeTXT)
                 m_LabelAdditionalText.Content = GetString(DlgIds.IDS_Tab_Text);
             m_LabelDimXText.Content = GetString(DlgIds.IDS_Lbl_DimXText);
             m_CheckDimXText.Content = "";
@@ -90,9 +88,9 @@ namespace SpatialDimWpfDlg
             // an arrow dimension ends with the spot caption. This check reads m_DimData.m_nType
             // directly, while the others read DimType. If those two can differ, the chosen caption
             // depends on which of them is set.
-            if (m_DialogData.m_DimData.m_nType == SpatialDim.DimType.LSDIM)
+            if (m_DialogData.m_DimData.m_nType == (int)eDimType.typePNT)
                 m_LabelDimText.Content = GetString(DlgIds.IDS_Lbl_Spot);
-            if (DimType == SpatialDim.DimType.ARROWDIM)
+            if (DimType == (int)eDimType.typeTXT)
                 m_LabelDimText.Content = GetString(DlgIds.IDS_Tab_Text);
             m_CheckDimText.Content = "";
 
@@ -541,7 +539,7 @@ namespace SpatialDimWpfDlg
         /// </summary>
         public void EnableDimLineOffsetEdit()
         {
-            if (m_DialogData.m_DimData.m_nDimLineType == DimensionStyledef.DIMLINETYPE_CENTERLINE)
+            if (m_DialogData.m_DimData.m_nDimLineType == (int)eDimLineType.dimLineSTANDARD)
                 m_EditDimLineOffset.IsEnabled = true;
             else
                 m_EditDimLineOffset.IsEnabled = false;
@@ -601,15 +599,15 @@ namespace SpatialDimWpfDlg
             // This overrides the enabled state set by UpdateExtLineOffsetMaskCheck, and whichever
             // method runs last decides it. With the mask cleared, calling this afterwards would
             // enable the edit again for the normal type.
-            if (m_DialogData.m_DimData.m_nExtLineType == DimensionStyledef.EXTLINETYPE_NONE ||
-                m_DialogData.m_DimData.m_nExtLineType == DimensionStyledef.EXTLINETYPE_BREAKLINES)
+            if (m_DialogData.m_DimData.m_nExtLineType == (int)eExtLineType.extLineHIDE ||
+                m_DialogData.m_DimData.m_nExtLineType == (int)eExtLineType.extLineCENTER)
                 m_EditExtLineOffset.IsEnabled = false;
             else
                 m_EditExtLineOffset.IsEnabled = true;
 
             // Only the normal extension line type shows the line offset caption. Every other type,
             // including none and break lines, shows the text offset caption instead.
-            if (m_DialogData.m_DimData.m_nExtLineType == DimensionStyledef.EXTLINETYPE_NORMAL)
+            if (m_DialogData.m_DimData.m_nExtLineType == (int)eExtLineType.extLineEXTPERP)
                 m_LabelExtLineOffset.Content = GetString(DlgIds.IDS_Lbl_DimLineOffset);
             else
                 m_LabelExtLineOffset.Content = GetString(DlgIds.IDS_Lbl_TextOffset);

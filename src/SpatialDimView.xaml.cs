@@ -6,15 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-using NemAll.Allplan.Interop.Dialogs.Wpf;
-
-using NemAll.Allplan.Plugins.Dlg;
-using NemAll.Allplan.NetIf.Dialog;
-using NemAll.Allplan.NetIf.Symbol;
-using NemAll.Allplan.NetIf.Geometry;
-
-using SpatialDimWpfDlg.Properties;
-
 using AllplanWpfControls;
 using WpfGuiHelpers;
 

@@ -3,7 +3,7 @@ namespace SpatialDimWpfDlg
     /// <summary>
     /// One combo box entry: the shown text and the number of the icon drawn next to it.
     /// </summary>
-    public class DormerioImageComboData
+    public class AllplanImageComboData
     {
         public string Text
         {
