@@ -131,8 +131,8 @@ namespace SpatialDimWpfDlg
         } 
 
         /// <summary>
-        /// The four round-off edits all read the same m_dRoundOff; these setters pass the raw
-        /// value, while EnableRoundOffEdit converts it for the degree and gon edits.
+        /// The four round-off edits all read the same m_dRoundOff; the linear and generic edits
+        /// show it as it is, the degree and gon edits convert it from radians.
         /// </summary>
         public void UpdateRoundOffEdit ()
         {
@@ -147,18 +147,18 @@ namespace SpatialDimWpfDlg
             m_EditRoundOffLin.SetDoubleValue(m_DialogData.m_DimData.m_dRoundOff);
         }
         /// <summary>
-        /// Writes the raw stored value with no conversion to degrees.
+        /// Shows the stored radians in degrees, as EnableRoundOffEdit does.
         /// </summary>
         public void UpdateRoundOffDegEdit ()
         {
-            m_EditRoundOffDeg.SetDoubleValue(m_DialogData.m_DimData.m_dRoundOff);
+            m_EditRoundOffDeg.SetDoubleValue(m_DialogData.m_DimData.m_dRoundOff * 180 / System.Math.PI);
         }
         /// <summary>
-        /// Writes the raw stored value with no conversion to gon.
+        /// Shows the stored radians in gon, as EnableRoundOffEdit does.
         /// </summary>
         public void UpdateRoundOffGonEdit ()
         {
-            m_EditRoundOffGon.SetDoubleValue(m_DialogData.m_DimData.m_dRoundOff);
+            m_EditRoundOffGon.SetDoubleValue(m_DialogData.m_DimData.m_dRoundOff * 200 / System.Math.PI);
         }
         /// <summary>
         /// The blocks test disjoint unit types, so at most one branch runs; a unit type in none of
@@ -405,8 +405,15 @@ namespace SpatialDimWpfDlg
 
         }
 
+        /// <summary>
+        /// The symbol type combo is usable only while the uniform-symbol flag is set.
+        /// </summary>
         public void EnableSymbolTypeCombo ()
         {
+            if (m_DialogData.m_DimData.m_bUniformSymbol == true)
+                m_ComboSymbolType.IsEnabled = true;
+            else
+                m_ComboSymbolType.IsEnabled = false;
         }
         #endregion
 

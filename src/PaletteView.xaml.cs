@@ -46,6 +46,10 @@ namespace SpatialDimWpfDlg
 			// below are changed.
 			this.InitializeComponent();
 
+			// Attaches the Loaded and TextChanged handlers of the edit boxes and the Click handlers
+			// of the surface buttons, before any Loaded event can fire.
+			this.ConnectElements();
+
 			// Bindings in the XAML resolve against this view, and property changes reach them
 			// through INotifyPropertyChanged.
 			this.DataContext = this;
