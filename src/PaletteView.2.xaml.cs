@@ -595,8 +595,8 @@ namespace SpatialDimWpfDlg
 
         /// <summary>
         /// With an Apply button and a dialog type other than 4, this call only enables the Apply
-        /// button and returns. With an Apply button and dialog type 4, it does nothing. Without an
-        /// Apply button, it raises ApplyValue with nType, but only if something has changed.
+        /// button and returns. Otherwise it raises ApplyValue with nType, but only if something
+        /// has changed; in dialog type 4 it then disables the Apply button again.
         /// </summary>
         public void Apply(int nType)
         {
@@ -608,27 +608,25 @@ namespace SpatialDimWpfDlg
                     return;
                 }
             }
-            else
+
+            if (bChanged)
             {
-                if (bChanged)
+                if (ApplyValue != null)
                 {
-                    if (ApplyValue != null)
-                    {
-				        SimpleIntArgs args = new SimpleIntArgs();
-				        args.Value = nType;
-				        ApplyValue(this, args);
-                    }
+				    SimpleIntArgs args = new SimpleIntArgs();
+				    args.Value = nType;
+				    ApplyValue(this, args);
+                }
 
-                    // The changed flag is cleared even when nobody is subscribed to ApplyValue, so
-                    // that change is not sent again later.
-                    bChanged = false;
+                // The changed flag is cleared even when nobody is subscribed to ApplyValue, so
+                // that change is not sent again later.
+                bChanged = false;
 
-                    // This branch is only reached when ApplyButton is false, so this check never
-                    // passes here.
-                    if (ApplyButton)
-                    {
-                        m_Dialogbar[AllplanWpfControls.AllplanStandardDialogBar.SDBButtonType.SDB_APPLY_BUTTON].IsEnabled = false;
-                    }
+                // Only dialog type 4 gets here with an Apply button: the change is sent, so
+                // there is nothing left for the button to apply.
+                if (ApplyButton)
+                {
+                    m_Dialogbar[AllplanWpfControls.AllplanStandardDialogBar.SDBButtonType.SDB_APPLY_BUTTON].IsEnabled = false;
                 }
             }
         }
