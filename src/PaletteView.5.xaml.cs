@@ -732,7 +732,7 @@ namespace SpatialDimWpfDlg
             m_DialogData.m_DimDataMask.m_bExtLineOffsetMask = bCheckState;
             UpdateExtLineOffsetMaskCheck ();
 
-            int iDialogModifyFlag = 2;
+            int iDialogModifyFlag = 4;
 
             UpdateDialogData (iDialogModifyFlag);
 
