@@ -24,8 +24,9 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                // The selected value is read before the enabled check.
-                int nStroke = (int)Box.SelectedValue;
+                // The selected value is read before the enabled check. No selection reads as -1,
+                // which the negative check below never writes.
+                int nStroke = (int?)Box.SelectedValue ?? -1;
 
                 // A disabled combo is ignored, so a value set on it by code is never written back
                 // to the dimension data.
@@ -401,7 +402,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nColor = (int)Box.SelectedValue;
+                int nColor = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;
@@ -470,7 +471,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nPen = (int)Box.SelectedValue;
+                int nPen = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;
@@ -539,7 +540,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nStroke = (int)Box.SelectedValue;
+                int nStroke = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;
@@ -883,7 +884,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nColor = (int)Box.SelectedValue;
+                int nColor = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;
@@ -951,7 +952,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nPen = (int)Box.SelectedValue;
+                int nPen = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;
@@ -1019,7 +1020,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nStroke = (int)Box.SelectedValue;
+                int nStroke = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;
@@ -1365,7 +1366,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nColor = (int)Box.SelectedValue;
+                int nColor = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;
@@ -1433,7 +1434,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents)
             {
                 ComboBox Box = sender as ComboBox;
-                int nPen = (int)Box.SelectedValue;
+                int nPen = (int?)Box.SelectedValue ?? -1;
 
                 if (!Box.IsEnabled)
                     return;

@@ -23,7 +23,7 @@ namespace SpatialDimWpfDlg
             if (bHandleEvents == true)
             {
                 ComboBox CB = sender as ComboBox;
-                int nVal = (int)CB.SelectedValue;
+                int nVal = (int?)CB.SelectedValue ?? -1;
 
                 // A disabled combo still raises selection changes when its items are refilled, and
                 // those must not overwrite the stored stroke.

@@ -793,8 +793,8 @@ namespace SpatialDimWpfDlg
 
 			ComboBox combo_box = sender as ComboBox;
 			// SelectedValue holds the colour number itself, not a list index. It is read before
-			// the IsEnabled check.
-			int n = (int) combo_box.SelectedValue;
+			// the IsEnabled check. No selection reads as -1, which the negative check rejects.
+			int n = (int?) combo_box.SelectedValue ?? -1;
 			// A disabled combo is ignored, so a selection change caused while the combo is
 			// disabled does not change the stored colour.
 			if (combo_box.IsEnabled == false)
@@ -868,7 +868,7 @@ namespace SpatialDimWpfDlg
 			ComboBox combo_box = sender as ComboBox;
 			// SelectedValue holds the pen number. The handler follows the same rules as the colour
 			// combo: it ignores the event when disabled, unchanged or negative.
-			int n = (int) combo_box.SelectedValue;
+			int n = (int?) combo_box.SelectedValue ?? -1;
 			if (combo_box.IsEnabled == false)
 				return;
 
@@ -938,7 +938,7 @@ namespace SpatialDimWpfDlg
 			ComboBox combo_box = sender as ComboBox;
 			// SelectedValue holds the stroke number. The handler follows the same rules as the
 			// colour combo: it ignores the event when disabled, unchanged or negative.
-			int n = (int) combo_box.SelectedValue;
+			int n = (int?) combo_box.SelectedValue ?? -1;
 			if (combo_box.IsEnabled == false)
 				return;
 
@@ -1277,7 +1277,7 @@ namespace SpatialDimWpfDlg
 			ComboBox combo_box = sender as ComboBox;
 			// This follows the same rules as the standard colour combo, applied to the dimension
 			// line representation.
-			int n = (int) combo_box.SelectedValue;
+			int n = (int?) combo_box.SelectedValue ?? -1;
 			if (combo_box.IsEnabled == false)
 				return;
 
@@ -1347,7 +1347,7 @@ namespace SpatialDimWpfDlg
 			ComboBox combo_box = sender as ComboBox;
 			// This follows the same rules as the standard pen combo, applied to the dimension line
 			// representation.
-			int n = (int) combo_box.SelectedValue;
+			int n = (int?) combo_box.SelectedValue ?? -1;
 			if (combo_box.IsEnabled == false)
 				return;
 
