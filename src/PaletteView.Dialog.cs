@@ -148,9 +148,9 @@ namespace SpatialDimWpfDlg
                 di = rd[sPreviewID] as DrawingImage;
             }
 
-            m_Preview0.Source = di as ImageSource;
-            m_Preview1.Source = di as ImageSource;
-            m_Preview2.Source = di as ImageSource;
+            m_Preview0.Source = di;
+            m_Preview1.Source = di;
+            m_Preview2.Source = di;
 
 
             // Each check box is updated before the Enable call that follows it, because the Enable

@@ -526,7 +526,7 @@ namespace SpatialDimWpfDlg
 
 			// The current symbol is compared by its m_nID. GetSymbolSel turns that ID into a combo
 			// index, so choosing the symbol that is already stored changes nothing.
-			int nID = ((TypeDataManaged) m_DialogData.m_DimData.m_Symbol).m_nID;
+			int nID = m_DialogData.m_DimData.m_Symbol.m_nID;
 			if (n == GetSymbolSel(nID))	 // no change
 				return;
 			// The index must address m_Symbols. A negative index, such as -1 when nothing is

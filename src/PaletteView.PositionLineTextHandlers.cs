@@ -30,7 +30,7 @@ namespace SpatialDimWpfDlg
             // The data value is compared first, so a click that leaves the value unchanged, or a
             // state set from code, causes no apply.
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimPosMask.m_bFlipHorizontalMask;
+            bool bDataMaskState = m_DialogData.m_DimPosMask.m_bFlipHorizontalMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -76,7 +76,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimPos.m_bFlipHorizontal;
+            bool bDataState     = m_DialogData.m_DimPos.m_bFlipHorizontal;
 
             if (bCheckState == bDataState)
                 return;
@@ -107,7 +107,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimPosMask.m_bFlipVerticalMask;
+            bool bDataMaskState = m_DialogData.m_DimPosMask.m_bFlipVerticalMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -139,7 +139,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimPos.m_bFlipVertical;
+            bool bDataState     = m_DialogData.m_DimPos.m_bFlipVertical;
 
             if (bCheckState == bDataState)
                 return;
@@ -170,7 +170,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bOffsetXMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bOffsetXMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -202,7 +202,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimData.m_bOffsetXEnabled;
+            bool bDataState     = m_DialogData.m_DimData.m_bOffsetXEnabled;
 
             if (bCheckState == bDataState)
                 return;
@@ -268,7 +268,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bOffsetYMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bOffsetYMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -300,7 +300,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimData.m_bOffsetYEnabled;
+            bool bDataState     = m_DialogData.m_DimData.m_bOffsetYEnabled;
 
             if (bCheckState == bDataState)
                 return;
@@ -355,7 +355,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bOffsetZMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bOffsetZMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -387,7 +387,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimData.m_bOffsetZEnabled;
+            bool bDataState     = m_DialogData.m_DimData.m_bOffsetZEnabled;
 
             if (bCheckState == bDataState)
                 return;
@@ -442,7 +442,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bRepDimTypeMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bRepDimTypeMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -473,7 +473,7 @@ namespace SpatialDimWpfDlg
             int nSel = combo.SelectedIndex;
 
             // A selection that matches the stored type is ignored to avoid a redundant apply.
-            if (nSel == GetRepDimTypeSel ((int) m_DialogData.m_DimData.m_nRepDimType))
+            if (nSel == GetRepDimTypeSel (m_DialogData.m_DimData.m_nRepDimType))
                 return;
 
             // Guards the list index against -1 and values past the end.
@@ -507,7 +507,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bDimLineTypeMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bDimLineTypeMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -539,7 +539,7 @@ namespace SpatialDimWpfDlg
 
             // A selection equal to the one already stored is ignored, so syncing the combo from
             // code does not trigger a second apply.
-            if (nSel == GetDimLineTypeSel ((int) m_DialogData.m_DimData.m_nDimLineType))
+            if (nSel == GetDimLineTypeSel (m_DialogData.m_DimData.m_nDimLineType))
                 return;
 
             // Rejects -1 (no selection) and out-of-range indices before m_DimLineTypes is indexed.
@@ -595,7 +595,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bDimLineOffsetMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bDimLineOffsetMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -654,7 +654,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bExtLineTypeMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bExtLineTypeMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -685,7 +685,7 @@ namespace SpatialDimWpfDlg
             int nSel = combo.SelectedIndex;
 
             // A selection that matches the stored type is ignored to avoid a redundant apply.
-            if (nSel == GetExtLineTypeSel ((int) m_DialogData.m_DimData.m_nExtLineType))
+            if (nSel == GetExtLineTypeSel (m_DialogData.m_DimData.m_nExtLineType))
                 return;
 
             // Guards the list index against -1 and values past the end.
@@ -722,7 +722,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bExtLineOffsetMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bExtLineOffsetMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -777,7 +777,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bTextFontMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bTextFontMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -842,7 +842,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bTextHeightMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bTextHeightMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -901,7 +901,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bTextOffsetMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bTextOffsetMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -960,7 +960,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimData.m_bDimText;
+            bool bDataState     = m_DialogData.m_DimData.m_bDimText;
 
             if (bCheckState == bDataState)
                 return;
@@ -991,7 +991,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bAdditionalTextMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bAdditionalTextMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -1051,7 +1051,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bDimTextMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bDimTextMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -1114,7 +1114,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bDimXTextMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bDimXTextMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -1149,7 +1149,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimData.m_bDimXText;
+            bool bDataState     = m_DialogData.m_DimData.m_bDimXText;
 
             if (bCheckState == bDataState)
                 return;
@@ -1208,7 +1208,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bDimYTextMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bDimYTextMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -1243,7 +1243,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataState     = (bool) m_DialogData.m_DimData.m_bDimYText;
+            bool bDataState     = m_DialogData.m_DimData.m_bDimYText;
 
             if (bCheckState == bDataState)
                 return;
@@ -1305,7 +1305,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bUnitTypeMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bUnitTypeMask;
 
             if (bCheckState == bDataMaskState)
                 return;
@@ -1437,7 +1437,7 @@ namespace SpatialDimWpfDlg
                 return;
 
             bool bCheckState    = (bool) button.IsChecked;
-            bool bDataMaskState = (bool) m_DialogData.m_DimDataMask.m_bRoundOffMask;
+            bool bDataMaskState = m_DialogData.m_DimDataMask.m_bRoundOffMask;
 
             if (bCheckState == bDataMaskState)
                 return;
