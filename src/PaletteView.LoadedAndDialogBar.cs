@@ -438,7 +438,7 @@ namespace SpatialDimWpfDlg
 				if (ApplyChangesEvent != null)
 				{
 					SimpleIntArgs EventData = new SimpleIntArgs() ;
-					EventData.Value = EventData.Value = DimType ;
+					EventData.Value = DimType ;
 					ApplyChangesEvent(this, EventData) ;
 				}
 
@@ -467,7 +467,6 @@ namespace SpatialDimWpfDlg
 		{ 
 			// Return or Escape applies the edit's group at once and marks the key handled.
 			if (e.Key == System.Windows.Input.Key.Return ||
-				e.Key == System.Windows.Input.Key.Return ||
 				e.Key == System.Windows.Input.Key.Escape)
 			{
 				e.Handled = true ;
@@ -506,20 +505,20 @@ namespace SpatialDimWpfDlg
 
 				e.Handled       = true ;
 
-				// m_nFunction is set only around the UpdateDialogData call and then reset to NONE,
+				// m_nFunction is set only around the UpdateDialogData call and then reset to UNDEF,
 				// so later updates are not read as another load from the standard.
 				m_DialogData.m_nFunction = (int) eDlgFunction.funcREAD_FAV ;
-				// Tag 2 is the group the standard-setting and adopt buttons pass to
+				// Group 2 is the one the standard-setting and adopt buttons pass to
 				// UpdateDialogData; the mask handlers use 1.
-				int Tag = 2 ;
-				UpdateDialogData(Tag) ;
+				int nTag = 2 ;
+				UpdateDialogData(nTag) ;
 				m_DialogData.m_nFunction = (int) eDlgFunction.funcUNDEF ;
 				// Loading from the standard is the only standard action that marks a change and
 				// applies it; writing to the standard and adopting attributes leave bChanged as it
 				// is.
 				bChanged = true ;
 
-				Apply(Tag) ;
+				Apply(nTag) ;
 
 				bHandleEvents = true ;
 			}
@@ -534,8 +533,8 @@ namespace SpatialDimWpfDlg
 				e.Handled       = true ;
 
 				m_DialogData.m_nFunction = (int) eDlgFunction.funcWRITE_FAV ;
-				int Tag = 2 ;
-				UpdateDialogData(Tag) ;
+				int nTag = 2 ;
+				UpdateDialogData(nTag) ;
 				m_DialogData.m_nFunction = (int) eDlgFunction.funcUNDEF ;
 
 				bHandleEvents = true ;
@@ -551,8 +550,8 @@ namespace SpatialDimWpfDlg
 				e.Handled       = true ;
 
 				m_DialogData.m_nFunction = (int) eDlgFunction.funcADOPT ;
-				int Tag = 2 ;
-				UpdateDialogData(Tag) ;
+				int nTag = 2 ;
+				UpdateDialogData(nTag) ;
 				m_DialogData.m_nFunction = (int) eDlgFunction.funcUNDEF ;
 
 				bHandleEvents = true ;
@@ -570,7 +569,7 @@ namespace SpatialDimWpfDlg
 					// cast.
 					bool bIsChecked  = (bool) Check.IsChecked ;
 					bool bRotationMask_DlgData = m_DialogData.m_DimPosMask.m_bRotationMask ;
-					int Tag ;
+					int nTag ;
 					// Nothing happens when the box already matches the dialog data, so a repeated
 					// click adds no update and does not set bChanged.
 					if (bIsChecked != bRotationMask_DlgData)
@@ -580,10 +579,10 @@ namespace SpatialDimWpfDlg
 						bHandleEvents = false ;
 						m_DialogData.m_DimPosMask.m_bRotationMask = bIsChecked ;
 						UpdateRotationMaskCheck() ;
-						Tag = 1 ;
-						UpdateDialogData(Tag) ;
+						nTag = 1 ;
+						UpdateDialogData(nTag) ;
 						bChanged = true ;
-						Apply(Tag) ;
+						Apply(nTag) ;
 						bHandleEvents = true ;
 					}
 				}
@@ -599,16 +598,16 @@ namespace SpatialDimWpfDlg
 				{
 					bool bIsChecked  = (bool) Check.IsChecked ;
 					bool bPositionMask_DlgData = m_DialogData.m_DimPosMask.m_bPositionMask ;
-					int Tag ;
+					int nTag ;
 					if (bIsChecked != bPositionMask_DlgData)
 					{
 						bHandleEvents = false ;
 						m_DialogData.m_DimPosMask.m_bPositionMask = bIsChecked ;
 						UpdatePositionMaskCheck() ;
-						Tag = 1 ;
-						UpdateDialogData(Tag) ;
+						nTag = 1 ;
+						UpdateDialogData(nTag) ;
 						bChanged = true ;
-						Apply(Tag) ;
+						Apply(nTag) ;
 						bHandleEvents = true ;
 					}
 				}
@@ -619,16 +618,16 @@ namespace SpatialDimWpfDlg
 		{
 			if (bHandleEvents)
 			{
-				AllplanWpfControls.AllplanEditBox Value = sender as AllplanWpfControls.AllplanEditBox ;
+				AllplanWpfControls.AllplanEditBox editBox = sender as AllplanWpfControls.AllplanEditBox ;
 				// An empty field is skipped, so clearing the text leaves the last distance stored
 				// instead of writing a value.
-				if (Value.Text != "")
+				if (editBox.Text != "")
 				{
-					double dValue  = Value.GetDoubleValue() ;
+					double dValue  = editBox.GetDoubleValue() ;
 
 					m_DialogData.m_DimPos.m_dDistance = dValue ;
-					int Tag = 1 ;
-					UpdateDialogData(Tag) ;
+					int nTag = 1 ;
+					UpdateDialogData(nTag) ;
 					bChanged = true ;
 					// A typed value only marks the change and enables Apply; it is applied on lost
 					// focus, Return or OK.
@@ -641,14 +640,14 @@ namespace SpatialDimWpfDlg
 		{ 
 			if (bHandleEvents)
 			{
-				AllplanWpfControls.AllplanEditBox Value = sender as AllplanWpfControls.AllplanEditBox ;
-				if (Value.Text != "")
+				AllplanWpfControls.AllplanEditBox editBox = sender as AllplanWpfControls.AllplanEditBox ;
+				if (editBox.Text != "")
 				{
-					double dValue  = Value.GetDoubleValue() ;
+					double dValue  = editBox.GetDoubleValue() ;
 
 					m_DialogData.m_DimPos.m_dRotation = dValue ;
-					int Tag = 1 ;
-					UpdateDialogData(Tag) ;
+					int nTag = 1 ;
+					UpdateDialogData(nTag) ;
 					bChanged = true ;
 					EnableApplyButton(true) ;
 				}
