@@ -31,13 +31,12 @@ namespace SpatialDimWpfDlg
                 // The native pointers and document id are copied into a WpfControlInitObject. This
                 // is the only way the private setter of WpfControlsInitObject is reached from
                 // outside.
-                var wpfControlInitObject = new WpfControlInitObject
+                WpfControlsInitObject = new WpfControlInitObject
                 {
                     AllplanArrayDataPointer = value.m_ptrArrayData,
                     AllplanDocID            = value.m_DocId,
                     AllplanStwPointer       = value.m_Stw
                 };
-                WpfControlsInitObject = wpfControlInitObject;
 
             }
             get
@@ -114,12 +113,12 @@ namespace SpatialDimWpfDlg
 
         #region INotifyPropertyChanged members
 
-        private PropertyChangedEventHandler d;
+        private PropertyChangedEventHandler propertyChanged;
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { propertyChanged += value; }
+            remove { propertyChanged -= value; }
         }
         /// <summary>
         /// The null check makes this a no-op while no handler has been added through
@@ -127,9 +126,9 @@ namespace SpatialDimWpfDlg
         /// </summary>
         protected void NotifyPropertyChanged(String info)
         {
-            if (d != null)
+            if (propertyChanged != null)
             {
-                d(this, new PropertyChangedEventArgs(info));
+                propertyChanged(this, new PropertyChangedEventArgs(info));
             }
         }
         #endregion
