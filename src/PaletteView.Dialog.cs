@@ -185,14 +185,14 @@ namespace SpatialDimWpfDlg
 
             // The combo items are built in the same order as m_RepDimTypes, so an item's position
             // in the combo is also its position in the filtered list.
-            List<DrwImageComboData> icodl = new List<DrwImageComboData>();
+            List<DrwImageComboData> lstRepDimTypeItems = new List<DrwImageComboData>();
 
             for (int i = 0; i < m_RepDimTypes.Count; i++)
             {
-                icodl.Add(new DrwImageComboData() { Text = m_RepDimTypes[i].m_sName, ImgType = m_RepDimTypes[i].m_nIcon});
+                lstRepDimTypeItems.Add(new DrwImageComboData() { Text = m_RepDimTypes[i].m_sName, ImgType = m_RepDimTypes[i].m_nIcon});
             }
 
-            m_ComboRepDimType.ItemsSource = icodl;
+            m_ComboRepDimType.ItemsSource = lstRepDimTypeItems;
             UpdateRepDimTypeCombo();
 
             for (int i = 0; i < m_DialogData.m_DimLineTypes.Count; i++)
@@ -205,14 +205,14 @@ namespace SpatialDimWpfDlg
                 }
             }
 
-            List<DrwImageComboData> ictdd = new List<DrwImageComboData>();
+            List<DrwImageComboData> lstDimLineTypeItems = new List<DrwImageComboData>();
             
             for (int i = 0; i < m_DimLineTypes.Count; i++)
             {
-                ictdd.Add(new DrwImageComboData() { Text = m_DimLineTypes[i].m_sName, ImgType = m_DimLineTypes[i].m_nIcon});
+                lstDimLineTypeItems.Add(new DrwImageComboData() { Text = m_DimLineTypes[i].m_sName, ImgType = m_DimLineTypes[i].m_nIcon});
             }
             
-            m_ComboDimLineType.ItemsSource = ictdd;
+            m_ComboDimLineType.ItemsSource = lstDimLineTypeItems;
             UpdateDimLineTypeCombo();
             EnableDimLineOffsetEdit();
 
@@ -225,30 +225,30 @@ namespace SpatialDimWpfDlg
                 }
             }
 
-	        List<DrwImageComboData> iceld = new List<DrwImageComboData>();
+	        List<DrwImageComboData> lstExtLineTypeItems = new List<DrwImageComboData>();
 	        
             for (int i = 0; i < m_ExtLineTypes.Count; i++)
             {
-                iceld.Add(new DrwImageComboData() { Text = m_ExtLineTypes[i].m_sName, ImgType = m_ExtLineTypes[i].m_nIcon});
+                lstExtLineTypeItems.Add(new DrwImageComboData() { Text = m_ExtLineTypes[i].m_sName, ImgType = m_ExtLineTypes[i].m_nIcon});
             }
             
-            m_ComboExtLineType.ItemsSource = iceld;
+            m_ComboExtLineType.ItemsSource = lstExtLineTypeItems;
             UpdateExtLineTypeCombo();
             EnableExtLineOffsetEdit();
 
             //
             // Texts
 
-            List<AllplanImageComboData> icdl = new List<AllplanImageComboData>();
+            List<AllplanImageComboData> lstFontItems = new List<AllplanImageComboData>();
 
             for (int i = 0; i < m_DialogData.m_Fonts.Count; i++)
             {
                 // Every font gets the same icon; unlike the other lists, fonts are not filtered by
                 // type bits.
-                icdl.Add(new AllplanImageComboData() { Text = m_DialogData.m_Fonts[i], IconID = 11113 });
+                lstFontItems.Add(new AllplanImageComboData() { Text = m_DialogData.m_Fonts[i], IconID = 11113 });
             }
 
-            m_ComboTextFont.ItemsSource = icdl;
+            m_ComboTextFont.ItemsSource = lstFontItems;
             UpdateTextFontCombo();
             UpdateDimTextCheck();
             UpdateAdditionalTextEdit();
@@ -267,14 +267,14 @@ namespace SpatialDimWpfDlg
                 }
             }
 
-            List<AllplanImageComboData> iacdu = new List<AllplanImageComboData>();
+            List<AllplanImageComboData> lstUnitTypeItems = new List<AllplanImageComboData>();
             
             for (int i = 0; i < m_UnitTypes.Count; i++)
             {
-                iacdu.Add(new AllplanImageComboData() { Text = m_UnitTypes[i].m_sName, IconID = m_UnitTypes[i].m_nIcon});
+                lstUnitTypeItems.Add(new AllplanImageComboData() { Text = m_UnitTypes[i].m_sName, IconID = m_UnitTypes[i].m_nIcon});
             }
  
-            m_ComboUnitType.ItemsSource = iacdu;
+            m_ComboUnitType.ItemsSource = lstUnitTypeItems;
             UpdateUnitTypeCombo();
             EnableRoundOffEdit();
             UpdateExponentCheck();
@@ -294,14 +294,14 @@ namespace SpatialDimWpfDlg
                 }
             }
 
-            List<DrwImageComboData> icdls = new List<DrwImageComboData>();
+            List<DrwImageComboData> lstSymbolItems = new List<DrwImageComboData>();
 
             for (int i = 0; i < m_Symbols.Count; i++)
             {
-                icdls.Add(new DrwImageComboData() { Text = m_Symbols[i].m_sName, ImgType = m_Symbols[i].m_nIcon });
+                lstSymbolItems.Add(new DrwImageComboData() { Text = m_Symbols[i].m_sName, ImgType = m_Symbols[i].m_nIcon });
             }
 
-            m_ComboSymbolType.ItemsSource = icdls;
+            m_ComboSymbolType.ItemsSource = lstSymbolItems;
             // The uniform-symbol check is updated before the symbol combo and before
             // EnableSymbolTypeCombo, so the combo is filled and enabled from the current check
             // state.
@@ -314,7 +314,7 @@ namespace SpatialDimWpfDlg
             //
             // standard layer, color, pen, stroke, ...
 
-            List<AllplanImageComboData> lstacdl = new List<AllplanImageComboData>();
+            List<AllplanImageComboData> lstStdLayerItems = new List<AllplanImageComboData>();
             for (int i = 0; i < m_DialogData.m_Layers.Count; i++)
             {
                 // Each layer state 0 to 3 gets its own icon. Any other state falls back to the
@@ -331,10 +331,10 @@ namespace SpatialDimWpfDlg
                 else if (m_DialogData.m_Layers[i].m_nState == 3)
                         nIconId = 17721;
                                         
-                lstacdl.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
+                lstStdLayerItems.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
             }
 
-            m_ComboStdLayer.ItemsSource = lstacdl;
+            m_ComboStdLayer.ItemsSource = lstStdLayerItems;
             UpdateStdLayerCombo();
             UpdateStdColorCombo();
             UpdateStdPenCombo();
@@ -344,7 +344,7 @@ namespace SpatialDimWpfDlg
             //
             // dimension line layer, color, pen, stroke, ...
 
-            List<AllplanImageComboData> lstacdll = new List<AllplanImageComboData>();
+            List<AllplanImageComboData> lstDimLineLayerItems = new List<AllplanImageComboData>();
             for (int i = 0; i < m_DialogData.m_Layers.Count; i++)
             {
                 int nIconId = 17727;
@@ -357,10 +357,10 @@ namespace SpatialDimWpfDlg
                 else if (m_DialogData.m_Layers[i].m_nState == 3)
                         nIconId = 17721;
                                         
-                lstacdll.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
+                lstDimLineLayerItems.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
             }
 
-            m_ComboDimLineLayer.ItemsSource = lstacdll;
+            m_ComboDimLineLayer.ItemsSource = lstDimLineLayerItems;
             UpdateDimLineLayerCombo();
             UpdateDimLineColorCombo();
             UpdateDimLinePenCombo();
@@ -370,7 +370,7 @@ namespace SpatialDimWpfDlg
             //
             // extention line layer, color, pen, stroke, ...
 
-            List<AllplanImageComboData> lstacdlli = new List<AllplanImageComboData>();
+            List<AllplanImageComboData> lstExtLineLayerItems = new List<AllplanImageComboData>();
             for (int i = 0; i < m_DialogData.m_Layers.Count; i++)
             {
                 int nIconId = 17727;
@@ -383,10 +383,10 @@ namespace SpatialDimWpfDlg
                 else if (m_DialogData.m_Layers[i].m_nState == 3)
                         nIconId = 17721;
                                         
-                lstacdlli.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
+                lstExtLineLayerItems.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
             }
 
-            m_ComboExtLineLayer.ItemsSource = lstacdlli;
+            m_ComboExtLineLayer.ItemsSource = lstExtLineLayerItems;
             UpdateExtLineLayerCombo();
             UpdateExtLineColorCombo();
             UpdateExtLinePenCombo();
@@ -396,7 +396,7 @@ namespace SpatialDimWpfDlg
             //
             // symbol layer, color, pen, stroke, ...
 
-            List<AllplanImageComboData> lstsymbolacdl = new List<AllplanImageComboData>();
+            List<AllplanImageComboData> lstSymbolLayerItems = new List<AllplanImageComboData>();
             for (int i = 0; i < m_DialogData.m_Layers.Count; i++)
             {
                 int nIconId = 17727;
@@ -409,10 +409,10 @@ namespace SpatialDimWpfDlg
                 else if (m_DialogData.m_Layers[i].m_nState == 3)
                         nIconId = 17721;
                                         
-                lstsymbolacdl.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
+                lstSymbolLayerItems.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
             }
 
-            m_ComboSymbolLayer.ItemsSource = lstsymbolacdl;
+            m_ComboSymbolLayer.ItemsSource = lstSymbolLayerItems;
             UpdateSymbolLayerCombo();
             UpdateSymbolColorCombo();
             UpdateSymbolPenCombo();
@@ -422,7 +422,7 @@ namespace SpatialDimWpfDlg
             // 
             // text layer, color, pen, stroke, ...
 
-            List<AllplanImageComboData> lsttextacdl = new List<AllplanImageComboData>();
+            List<AllplanImageComboData> lstTextLayerItems = new List<AllplanImageComboData>();
             for (int i = 0; i < m_DialogData.m_Layers.Count; i++)
             {
                 int nIconId = 17727;
@@ -435,10 +435,10 @@ namespace SpatialDimWpfDlg
                 else if (m_DialogData.m_Layers[i].m_nState == 3)
                         nIconId = 17721;
                                         
-                lsttextacdl.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
+                lstTextLayerItems.Add(new AllplanImageComboData() { Text = m_DialogData.m_Layers[i].m_sShortName, IconID = nIconId });
             }
 
-            m_ComboTextLayer.ItemsSource = lsttextacdl;
+            m_ComboTextLayer.ItemsSource = lstTextLayerItems;
             UpdateTextLayerCombo();
             UpdateTextColorCombo();
             UpdateTextPenCombo();
