@@ -52,7 +52,7 @@ namespace SpatialDimWpfDlg
             // Dialog type 4 has no standard-file or adopt-parameter buttons; it is also the only
             // type that shows the mask check boxes and the only type whose Apply call goes on to
             // send changes while an Apply button is shown.
-            if (DialogType != 4)
+            if (DialogType != (int)eDlgType.dlgTRNS)
             {
 			    Button btn = m_Dialogbar[AllplanWpfControls.AllplanStandardDialogBar.SDBButtonType.SDB_USE_IN_STD_FILE_BUTTON];
 			    btn.Click += OnClicked_ButtonStdIn;
@@ -445,7 +445,7 @@ namespace SpatialDimWpfDlg
             UpdateTextStrokeCombo();
             UpdateTextSurfaceButton();
 
-            if (DialogType == 4)
+            if (DialogType == (int)eDlgType.dlgTRNS)
             {
                 UpdateMaskChecks();
             }
@@ -477,7 +477,7 @@ namespace SpatialDimWpfDlg
             bool bHandleEventsBak = bHandleEvents;
             bHandleEvents = false;
 
-            if (DialogType == 4)
+            if (DialogType == (int)eDlgType.dlgTRNS)
             {
                 UpdateMaskChecks();
             }
@@ -602,7 +602,7 @@ namespace SpatialDimWpfDlg
         {
             if (ApplyButton)
             {
-                if (DialogType != 4)
+                if (DialogType != (int)eDlgType.dlgTRNS)
                 {
                     EnableApplyButton(true);
                     return;

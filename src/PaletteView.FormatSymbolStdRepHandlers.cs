@@ -1118,9 +1118,9 @@ namespace SpatialDimWpfDlg
 			// m_nFunction is set to 1 only around this UpdateDialogData call and reset to 0
 			// straight after. The surface request is therefore seen by this one update only, not
 			// by later updates from other controls.
-			m_DialogData.m_nFunction = 1;
+			m_DialogData.m_nFunction = (int)eDlgFunction.funcGET_MAT;
 			UpdateDialogData(STD_SURFACE);
-			m_DialogData.m_nFunction = 0;
+			m_DialogData.m_nFunction = (int)eDlgFunction.funcUNDEF;
 
 			bChanged = true;
 

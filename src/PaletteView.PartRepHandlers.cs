@@ -74,14 +74,14 @@ namespace SpatialDimWpfDlg
 
                     // Acts only when the checkbox and the stored state disagree, so a click that
                     // matches the data does not apply again.
-                    if (b != (m_DialogData.m_DimData.m_DimLineRep.m_nColor == -2))
+                    if (b != (m_DialogData.m_DimData.m_DimLineRep.m_nColor == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         // Unchecking always falls back to colour 1, not to the colour used before
                         // the box was checked.
                         if (b)
-                            m_DialogData.m_DimData.m_DimLineRep.m_nColor = -2;
+                            m_DialogData.m_DimData.m_DimLineRep.m_nColor = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_DimLineRep.m_nColor = 1;
 
@@ -117,12 +117,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_DimLineRep.m_nPen == -2))
+                    if (b != (m_DialogData.m_DimData.m_DimLineRep.m_nPen == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_DimLineRep.m_nPen = -2;
+                            m_DialogData.m_DimData.m_DimLineRep.m_nPen = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_DimLineRep.m_nPen = 1;
 
@@ -155,12 +155,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_DimLineRep.m_nStroke == -2))
+                    if (b != (m_DialogData.m_DimData.m_DimLineRep.m_nStroke == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_DimLineRep.m_nStroke = -2;
+                            m_DialogData.m_DimData.m_DimLineRep.m_nStroke = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_DimLineRep.m_nStroke = 1;
 
@@ -230,13 +230,13 @@ namespace SpatialDimWpfDlg
                 // the update re-enters this handler.
                 e.Handled = true;
 
-                m_DialogData.m_nFunction = 1;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcGET_MAT;
 
                 int nStatus = 2;
 
                 UpdateDialogData(nStatus);
 
-                m_DialogData.m_nFunction = 0;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcUNDEF;
 
                 bChanged = true;
 
@@ -576,12 +576,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_ExtLineRep.m_nColor == -2))
+                    if (b != (m_DialogData.m_DimData.m_ExtLineRep.m_nColor == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_ExtLineRep.m_nColor = -2;
+                            m_DialogData.m_DimData.m_ExtLineRep.m_nColor = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_ExtLineRep.m_nColor = 1;
 
@@ -613,12 +613,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_ExtLineRep.m_nPen == -2))
+                    if (b != (m_DialogData.m_DimData.m_ExtLineRep.m_nPen == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_ExtLineRep.m_nPen = -2;
+                            m_DialogData.m_DimData.m_ExtLineRep.m_nPen = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_ExtLineRep.m_nPen = 1;
 
@@ -650,12 +650,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_ExtLineRep.m_nStroke == -2))
+                    if (b != (m_DialogData.m_DimData.m_ExtLineRep.m_nStroke == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_ExtLineRep.m_nStroke = -2;
+                            m_DialogData.m_DimData.m_ExtLineRep.m_nStroke = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_ExtLineRep.m_nStroke = 1;
 
@@ -720,13 +720,13 @@ namespace SpatialDimWpfDlg
                 bHandleEvents = false;
                 e.Handled = true;
 
-                m_DialogData.m_nFunction = 1;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcGET_MAT;
 
                 int nStatus = 4;
 
                 UpdateDialogData(nStatus);
 
-                m_DialogData.m_nFunction = 0;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcUNDEF;
 
                 bChanged = true;
 
@@ -1056,12 +1056,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_SymbolRep.m_nColor == -2))
+                    if (b != (m_DialogData.m_DimData.m_SymbolRep.m_nColor == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_SymbolRep.m_nColor = -2;
+                            m_DialogData.m_DimData.m_SymbolRep.m_nColor = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_SymbolRep.m_nColor = 1;
 
@@ -1093,12 +1093,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_SymbolRep.m_nPen == -2))
+                    if (b != (m_DialogData.m_DimData.m_SymbolRep.m_nPen == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_SymbolRep.m_nPen = -2;
+                            m_DialogData.m_DimData.m_SymbolRep.m_nPen = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_SymbolRep.m_nPen = 1;
 
@@ -1130,12 +1130,12 @@ namespace SpatialDimWpfDlg
                 {
                     bool b = check.IsChecked.Value;
 
-                    if (b != (m_DialogData.m_DimData.m_SymbolRep.m_nStroke == -2))
+                    if (b != (m_DialogData.m_DimData.m_SymbolRep.m_nStroke == ATTRIB_BY_LAYER))
                     {
                         bHandleEvents = false;
 
                         if (b)
-                            m_DialogData.m_DimData.m_SymbolRep.m_nStroke = -2;
+                            m_DialogData.m_DimData.m_SymbolRep.m_nStroke = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_SymbolRep.m_nStroke = 1;
 
@@ -1200,13 +1200,13 @@ namespace SpatialDimWpfDlg
                 bHandleEvents = false;
                 e.Handled = true;
 
-                m_DialogData.m_nFunction = 1;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcGET_MAT;
 
                 int nStatus = 8;
 
                 UpdateDialogData(nStatus);
 
-                m_DialogData.m_nFunction = 0;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcUNDEF;
 
                 bChanged = true;
 

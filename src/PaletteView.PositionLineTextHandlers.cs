@@ -552,10 +552,10 @@ namespace SpatialDimWpfDlg
             // list order does not match the IDs.
             m_DialogData.m_DimData.m_nDimLineType = m_DimLineTypes[nSel].m_nID;
 
-            // For this DimType, choosing line type 4 forces the leading text to "Ø".
-            if (DimType == 16) {
+            // A radius dimension with the diameter line type gets the leading text "Ø".
+            if (DimType == (int)eDimType.typeRAD) {
 
-                if (m_DialogData.m_DimData.m_nDimLineType == 4)
+                if (m_DialogData.m_DimData.m_nDimLineType == (int)eDimLineType.dimLineDIAM)
                     m_DialogData.m_DimData.m_sLeadingText = "Ø";
                 else {
                     // Switching to another line type clears the leading text only if it is still
@@ -1349,14 +1349,14 @@ namespace SpatialDimWpfDlg
 
             // Only these two DimType values convert the round-off. For every other type the stored
             // round-off keeps its number when the unit changes.
-            if (DimType == 4 ||
-                DimType == 8) {
+            if (DimType == (int)eDimType.typeANG ||
+                DimType == (int)eDimType.typeSLP) {
 
                 // convert round off
 
                 int  nOldUnitType = m_DialogData.m_DimData.m_nUnitType;
                 // The old unit is read from the data before m_nUnitType is overwritten further
-                // down. Moving the assignment at 1301 above this block would make old and new the
+                // down. Moving that assignment above this block would make old and new the
                 // same, and no conversion would happen.
                 int  nNewUnitType = m_UnitTypes[nSel].m_nID;
                 double dOldRoundOff  = m_DialogData.m_DimData.m_dRoundOff;
@@ -1366,42 +1366,42 @@ namespace SpatialDimWpfDlg
                 // below pass through unchanged in each step.
                 double dTempRoundOff = dOldRoundOff;
 
-                if (nOldUnitType == 9)
+                if (nOldUnitType == (int)eUnitType.unitRAD)
                     dTempRoundOff = dOldRoundOff;
 
-                // For old type 7 the value is scaled by 180/π. Example: 0.0087266 / π * 180 ≈ 0.5.
-                if (nOldUnitType == 7)
+                // For old degrees the value is scaled by 180/π. Example: 0.0087266 / π * 180 ≈ 0.5.
+                if (nOldUnitType == (int)eUnitType.unitDEG)
                     dTempRoundOff = dOldRoundOff / System.Math.PI * 180;
 
-                // For old type 8 the value is scaled by 200/π. Example: 0.0078540 / π * 200 ≈ 0.5.
-                if (nOldUnitType == 8)
+                // For old gon the value is scaled by 200/π. Example: 0.0078540 / π * 200 ≈ 0.5.
+                if (nOldUnitType == (int)eUnitType.unitGON)
                     dTempRoundOff = dOldRoundOff / System.Math.PI * 200;
 
-                if (nOldUnitType == 10)
+                if (nOldUnitType == (int)eUnitType.unitPERC)
                     dTempRoundOff = dOldRoundOff;
 
-                if (nOldUnitType == 10)
+                if (nOldUnitType == (int)eUnitType.unitFRAC)
                     dTempRoundOff = dOldRoundOff;
 
                 // Starts as the intermediate value, so a new type not listed below keeps it as is.
                 double dNewRoundOff = dTempRoundOff;
 
-                if (nNewUnitType == 9)
+                if (nNewUnitType == (int)eUnitType.unitRAD)
                     dNewRoundOff = dTempRoundOff;
 
-                // This is the inverse of the scaling at 1269. Example: 0.5 from type 9 to type 7
+                // This is the inverse of the degree scaling above. Example: 0.5 from radians to degrees
                 // gives 0.5 / 180 * π ≈ 0.0087266, and converting back yields 0.5 again.
-                if (nNewUnitType == 7)
+                if (nNewUnitType == (int)eUnitType.unitDEG)
                     dNewRoundOff = dTempRoundOff / 180 * System.Math.PI;
 
-                // This is the inverse of the scaling at 1272. Example: 0.5 / 200 * π ≈ 0.0078540.
-                if (nNewUnitType == 8)
+                // This is the inverse of the gon scaling above. Example: 0.5 / 200 * π ≈ 0.0078540.
+                if (nNewUnitType == (int)eUnitType.unitGON)
                     dNewRoundOff = dTempRoundOff / 200 * System.Math.PI;
 
-                if (nNewUnitType == 10)
+                if (nNewUnitType == (int)eUnitType.unitPERC)
                     dNewRoundOff = dTempRoundOff;
 
-                if (nNewUnitType == 11)
+                if (nNewUnitType == (int)eUnitType.unitFRAC)
                     dNewRoundOff = dTempRoundOff;
 
                 // The converted round-off is written before the unit type, so UpdateDialogData and

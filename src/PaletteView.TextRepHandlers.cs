@@ -67,15 +67,15 @@ namespace SpatialDimWpfDlg
                 if (CB != null)
                 {
                     bool bChecked = (bool)CB.IsChecked;
-                    bool bEnabledColor = m_DialogData.m_DimData.m_TextRep.m_nColor == -2;
+                    bool bColorByLayer = m_DialogData.m_DimData.m_TextRep.m_nColor == ATTRIB_BY_LAYER;
                     // Acts only when the check state and the stored value disagree, so a repeated
                     // click event or a programmatic toggle does nothing.
-                    if (bChecked != bEnabledColor)
+                    if (bChecked != bColorByLayer)
                     {
                         bHandleEvents = false;
                         if (bChecked == true)
                         {
-                            m_DialogData.m_DimData.m_TextRep.m_nColor = -2; // BYLAYER
+                            m_DialogData.m_DimData.m_TextRep.m_nColor = ATTRIB_BY_LAYER;
                         }
                         else
                         {
@@ -110,13 +110,13 @@ namespace SpatialDimWpfDlg
                 if (CB != null)
                 {
                     bool bChecked = (bool)CB.IsChecked;
-                    bool bEnabledPen = m_DialogData.m_DimData.m_TextRep.m_nPen == -2;
-                    if (bChecked != bEnabledPen)
+                    bool bPenByLayer = m_DialogData.m_DimData.m_TextRep.m_nPen == ATTRIB_BY_LAYER;
+                    if (bChecked != bPenByLayer)
                     {
                         bHandleEvents = false;
                         if (bChecked == true)
                         {
-                            m_DialogData.m_DimData.m_TextRep.m_nPen = -2; // BYLAYER
+                            m_DialogData.m_DimData.m_TextRep.m_nPen = ATTRIB_BY_LAYER;
                         }
                         else
                         {
@@ -150,12 +150,12 @@ namespace SpatialDimWpfDlg
                 if (CB != null)
                 {
                     bool bChecked = (bool)CB.IsChecked;
-                    bool bEnabledStroke = m_DialogData.m_DimData.m_TextRep.m_nStroke == -2;
-                    if (bChecked != bEnabledStroke)
+                    bool bStrokeByLayer = m_DialogData.m_DimData.m_TextRep.m_nStroke == ATTRIB_BY_LAYER;
+                    if (bChecked != bStrokeByLayer)
                     {
                         bHandleEvents = false;
                         if (bChecked == true)
-                            m_DialogData.m_DimData.m_TextRep.m_nStroke = -2; // BYLAYER
+                            m_DialogData.m_DimData.m_TextRep.m_nStroke = ATTRIB_BY_LAYER;
                         else
                             m_DialogData.m_DimData.m_TextRep.m_nStroke = 1;
 
@@ -213,10 +213,10 @@ namespace SpatialDimWpfDlg
 
                 // Function 1 is set only for this one UpdateDialogData call and reset to 0 right
                 // after, so later updates do not repeat the surface request.
-                m_DialogData.m_nFunction = 1;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcGET_MAT;
                 int nFlags = (1 << 4);
                 UpdateDialogData(nFlags);
-                m_DialogData.m_nFunction = 0;
+                m_DialogData.m_nFunction = (int)eDlgFunction.funcUNDEF;
 
                 bChanged = true;
                 Apply(nFlags);

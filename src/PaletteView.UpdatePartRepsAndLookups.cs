@@ -502,7 +502,7 @@ namespace SpatialDimWpfDlg
                 }
                 byLayerCheck.IsChecked = false;
             }
-            else if (nRepID == -2)
+            else if (nRepID == ATTRIB_BY_LAYER)
             {
                 // For -2 the combo is disabled and only shows the value taken from the layer the
                 // element is on, looked up by nLayerID.
