@@ -49,8 +49,6 @@ namespace SpatialDimWpfDlg
                     bHandleEvents = true;
                 }
             }
-
-            return;
         }
 
 
@@ -93,7 +91,6 @@ namespace SpatialDimWpfDlg
                     }
                 }
             }
-            return;
         }
 
 
@@ -132,8 +129,6 @@ namespace SpatialDimWpfDlg
                     }
                 }
             }
-
-            return;
         }
 
 
@@ -169,7 +164,6 @@ namespace SpatialDimWpfDlg
                     }
                 }
             }
-            return;
         }
 
 
@@ -200,7 +194,6 @@ namespace SpatialDimWpfDlg
                     }
                 }
             }
-            return;
         }
 
 
@@ -222,7 +215,6 @@ namespace SpatialDimWpfDlg
                 Apply(nFlags);
                 bHandleEvents = true;
             }
-            return;
         }
 
 
@@ -247,7 +239,6 @@ namespace SpatialDimWpfDlg
                     bHandleEvents = true;
                 }
             }
-            return;
         }
     }
 }
