@@ -400,14 +400,14 @@ namespace SpatialDimWpfDlg
 				return;
 
 			AllplanEditBox edit_box = sender as AllplanEditBox;
-			string s = edit_box.Text;
-			string t = m_DialogData.m_DimData.m_sTrailingText;
+			string sNew = edit_box.Text;
+			string sOld = m_DialogData.m_DimData.m_sTrailingText;
 			// Unlike the numeric edits, an empty trailing text is stored, so the text can be
 			// cleared. The handler returns only when the text is unchanged.
-			if (s == t)
+			if (sNew == sOld)
 				return;
 
-			m_DialogData.m_DimData.m_sTrailingText = s;
+			m_DialogData.m_DimData.m_sTrailingText = sNew;
 
 			UpdateDialogData(DIM_DATA);
 			bChanged = true;
@@ -590,9 +590,9 @@ namespace SpatialDimWpfDlg
 			AllplanEditBox edit_box = sender as AllplanEditBox;
 			if (edit_box.Text == "")
 				return;
-			double f = edit_box.GetDoubleValue();
+			double dSize = edit_box.GetDoubleValue();
 
-			m_DialogData.m_DimData.m_dSymbolSize = f;
+			m_DialogData.m_DimData.m_dSymbolSize = dSize;
 
 			// The symbol size is sent under SYMBOL, like the other symbol settings, but only after
 			// the Apply button is pressed.
